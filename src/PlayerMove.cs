@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerMove : MonoBehaviour
+{
+    public bool moveOn = true;
+}
