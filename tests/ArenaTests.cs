@@ -2,9 +2,9 @@ using UnityEngine;
 using Xunit;
 using static Example;
 
-public class JobTests
+public class ArenaTests
 {
-    public JobTests() => Build();
+    public ArenaTests() => Build();
 
     [Fact]
     public void ArenaTriggerClosesArenaForPlayerOnly()
